@@ -1,0 +1,97 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+
+/// <summary>
+/// The example host: it plays the part of the Unity engine's player. It loads the scenes, runs the
+/// frames, turns typed commands into clicks and keys, and shows the screen as text.
+/// </summary>
+public static class Programa
+{
+	public const float Quadro = 1f / 60;
+
+	public static void Main()
+	{
+		Iniciar();
+		Console.WriteLine(Tela());
+		string linha;
+		while (!Engine.QuitCalled && (linha = Console.ReadLine()) != null)
+		{
+			Console.WriteLine("> " + linha);
+			Console.WriteLine(Executar(linha) ?? Tela());
+		}
+	}
+
+	/// <summary>A new run: registers the scenes and loads the menu.</summary>
+	public static void Iniciar()
+	{
+		Engine.Reset();
+		Engine.Scenes[0] = Cenas.CenaMenu;
+		Engine.Scenes[1] = Engine.Scenes[2] = () => { };
+		Application.LoadLevel(0);
+		Quadros(3);
+	}
+
+	/// <summary>Carries out one command; returns an error message, or null.</summary>
+	public static string Executar(string linha)
+	{
+		string[] partes = linha.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		string argumento = partes.Length > 1 ? partes[1] : "";
+		switch (partes.FirstOrDefault())
+		{
+		case "click":
+			Menu menu = Procurar<Menu>();
+			MethodInfo botao = typeof(Menu).GetMethod(argumento);
+			if (menu == null || botao == null || !argumento.StartsWith("Button"))
+				return "no button " + argumento + " on the screen";
+			botao.Invoke(menu, null);
+			break;
+		case "escape":
+			Engine.KeysDown.Add(KeyCode.Escape);
+			break;
+		case "wait":
+			double segundos;
+			if (!double.TryParse(argumento, NumberStyles.Float, CultureInfo.InvariantCulture, out segundos))
+				return "wait takes a number of seconds";
+			Quadros((int)Math.Round(segundos / Quadro));
+			return null;
+		default:
+			return "commands: click BUTTON, escape, wait SECONDS";
+		}
+		Quadros(3);
+		return null;
+	}
+
+	/// <summary>Runs that many frames, or fewer if the game quits.</summary>
+	public static void Quadros(int quantos)
+	{
+		for (int i = 0; i < quantos && !Engine.QuitCalled; i++)
+			Engine.Frame(Quadro);
+	}
+
+	/// <summary>The first component of that class in the scene, or null.</summary>
+	public static T Procurar<T>() where T : Component
+	{
+		return Engine.Objects.Select(objeto => objeto.GetComponent<T>()).FirstOrDefault(componente => componente != null);
+	}
+
+	/// <summary>The screen as text.</summary>
+	public static string Tela()
+	{
+		StringBuilder tela = new StringBuilder();
+		if (Engine.QuitCalled)
+			return "quit";
+		tela.AppendLine("level " + Application.loadedLevel);
+		Menu menu = Procurar<Menu>();
+		if (menu != null)
+			tela.AppendLine("panels shown: " + string.Join(" ", typeof(Menu).GetFields()
+				.Where(campo => ((GameObject)campo.GetValue(menu)).activeInHierarchy).Select(campo => campo.Name)));
+		ControlClass control = (ControlClass)GameObject.Find("_GMMenu").GetComponent(typeof(ControlClass));
+		tela.AppendFormat("_GMMenu: clave {0}, numeronotas {1}, colorido {2}, Scroll {3}", control.clave,
+			control.numeronotas, control.colorido ? "on" : "off", control.Scroll ? "on" : "off");
+		return tela.ToString();
+	}
+}
