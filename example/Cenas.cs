@@ -20,6 +20,71 @@ public static class Cenas
 		menu.ImagemLogo = Filho("ImagemLogo", canvas);
 	}
 
+	/// <summary>Scenes 1 and 2: the game, with the clef taken from ControlClass.</summary>
+	public static void CenaJogo()
+	{
+		// The prefabs are assets, not in the scene until instantiated.
+		GameObject nota = Engine.Asset(new GameObject("nota"));
+		nota.AddComponent<ScriptNota>();
+		Desenho("cabeca", nota, "nota");
+		Desenho("haste", nota, "nota");
+		GameObject traco = Engine.Asset(new GameObject("traco"));
+		traco.AddComponent<ScriptTraco>();
+		GameObject sustenido = Engine.Asset(new GameObject("sustenido"));
+		sustenido.AddComponent<ScriptSustenido>();
+		for (int i = 1; i <= 4; i++)
+			Desenho("traco" + i, sustenido, "sustenido");
+
+		ScriptGerarNota gerador = new GameObject("_GM").AddComponent<ScriptGerarNota>();
+		gerador.nota = nota;
+		gerador.traco = traco;
+		gerador.sustenido = sustenido;
+		gerador.bemol = Engine.Asset(new GameObject("bemol"));
+		gerador.materialCerta = Material("certa");
+		gerador.materialErrada = Material("errada");
+		foreach (string cor in new[] { "dó", "ré", "mi", "fá", "sol", "lá", "si" })
+			gerador.listaCoresTeclas.Add(Material(cor));
+
+		GameObject vidas = new GameObject("Vidas");
+		for (int i = 1; i <= 3; i++)
+			Filho("coracao_cheio" + i, vidas);
+		new GameObject("QuadroScroll");
+
+		// Each octave holds its seven white keys in note-name order, then its five black keys.
+		GameObject teclado = new GameObject("TecladoComDuasOitavas");
+		Material branca = Material("tecla_branca"), preta = Material("tecla_preta"), pressionada = Material("tecla_pressionada");
+		for (int oitava = 0; oitava < 2; oitava++)
+		{
+			GameObject pai = Filho("oitava" + (oitava + 1), teclado);
+			for (int i = 0; i < 7; i++)
+				Tecla(pai, new[] { 1, 3, 5, 6, 8, 10, 12 }[i] + 12 * oitava, -3.9f + 0.6f * (7 * oitava + i), -3.5f, branca, pressionada);
+			for (int i = 0; i < 5; i++)
+				Tecla(pai, new[] { 2, 4, 7, 9, 11 }[i] + 12 * oitava, -3.6f + 0.6f * (7 * oitava + new[] { 0, 1, 3, 4, 5 }[i]), -3f, preta, pressionada);
+		}
+	}
+
+	static void Tecla(GameObject oitava, int numero, float x, float y, Material solta, Material pressionada)
+	{
+		GameObject tecla = Filho("tecla" + numero, oitava);
+		tecla.transform.position = new Vector3(x, y, 0);
+		tecla.AddComponent<Renderer>();
+		tecla.AddComponent<AudioSource>();
+		ScriptTecla script = tecla.AddComponent<ScriptTecla>();
+		script.materialUp = solta;
+		script.materialDown = pressionada;
+		script.NotaUsuario = numero;
+	}
+
+	static void Desenho(string nome, GameObject pai, string material)
+	{
+		Filho(nome, pai).AddComponent<Renderer>().material = Material(material);
+	}
+
+	static Material Material(string nome)
+	{
+		return new Material { name = nome };
+	}
+
 	static GameObject Filho(string nome, GameObject pai)
 	{
 		GameObject filho = new GameObject(nome);

@@ -30,7 +30,7 @@ public static class Programa
 	{
 		Engine.Reset();
 		Engine.Scenes[0] = Cenas.CenaMenu;
-		Engine.Scenes[1] = Engine.Scenes[2] = () => { };
+		Engine.Scenes[1] = Engine.Scenes[2] = Cenas.CenaJogo;
 		Application.LoadLevel(0);
 		Quadros(3);
 	}
@@ -78,6 +78,20 @@ public static class Programa
 		return Engine.Objects.Select(objeto => objeto.GetComponent<T>()).FirstOrDefault(componente => componente != null);
 	}
 
+	/// <summary>Each drawn object with that script: its x and y, and the materials of its children.</summary>
+	static void Desenhos<T>(string titulo, StringBuilder tela) where T : Component
+	{
+		tela.AppendLine(titulo + ":");
+		foreach (T desenho in Engine.Objects.Select(objeto => objeto.GetComponent<T>()).Where(desenho => desenho != null))
+		{
+			Transform posicao = desenho.transform;
+			tela.AppendFormat(CultureInfo.InvariantCulture, "  x {0:0.00} y {1:0.00}", posicao.position.x, posicao.position.y);
+			for (int i = 0; i < posicao.childCount; i++)
+				tela.Append(i == 0 ? " " : ", ").Append(posicao.GetChild(i).GetComponent<Renderer>().material.name);
+			tela.AppendLine();
+		}
+	}
+
 	/// <summary>The screen as text.</summary>
 	public static string Tela()
 	{
@@ -89,6 +103,19 @@ public static class Programa
 		if (menu != null)
 			tela.AppendLine("panels shown: " + string.Join(" ", typeof(Menu).GetFields()
 				.Where(campo => ((GameObject)campo.GetValue(menu)).activeInHierarchy).Select(campo => campo.Name)));
+		GameObject vidas = GameObject.Find("Vidas");
+		if (vidas != null)
+		{
+			tela.AppendLine("hearts shown: " + string.Join(" ", Engine.Objects.Where(objeto => objeto.transform.parent == vidas.transform
+				&& objeto.activeSelf).Select(objeto => objeto.name)));
+			tela.AppendLine("QuadroScroll shown: " + (GameObject.Find("QuadroScroll") != null ? "yes" : "no"));
+			Desenhos<ScriptNota>("notes", tela);
+			Desenhos<ScriptTraco>("ledger lines", tela);
+			Desenhos<ScriptSustenido>("sharps", tela);
+			tela.AppendLine("keys: " + string.Join(", ", Engine.Objects.Select(objeto => objeto.GetComponent<ScriptTecla>())
+				.Where(tecla => tecla != null).OrderBy(tecla => tecla.NotaUsuario)
+				.Select(tecla => tecla.NotaUsuario + " " + tecla.GetComponent<Renderer>().material.name)));
+		}
 		ControlClass control = (ControlClass)GameObject.Find("_GMMenu").GetComponent(typeof(ControlClass));
 		tela.AppendFormat("_GMMenu: clave {0}, numeronotas {1}, colorido {2}, Scroll {3}", control.clave,
 			control.numeronotas, control.colorido ? "on" : "off", control.Scroll ? "on" : "off");

@@ -1135,7 +1135,7 @@ public class ScriptGerarNota : MonoBehaviour
 			case 12:
 				return 3.15f;
 			case 13:
-				return 3.15f;
+				return 3.35f;
 			case 14:
 				return 3.35f;
 			case 15:

@@ -64,7 +64,8 @@ public class MenuTeste
 	{
 		Programa.Executar("wait 2");
 		Clicar("ButtonJogar", clave, notas, nivel);
-		Assert.Equal(cena + "\n_GMMenu: " + escolhas, Programa.Tela());
+		Assert.StartsWith(cena + "\n", Programa.Tela());
+		Assert.EndsWith("\n_GMMenu: " + escolhas, Programa.Tela());
 	}
 
 	[Fact]
