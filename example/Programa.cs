@@ -7,7 +7,7 @@ using UnityEngine;
 
 /// <summary>
 /// The example host: it plays the part of the Unity engine's player. It loads the scenes, runs the
-/// frames, turns typed commands into clicks and keys, and shows the screen as text.
+/// frames, turns typed commands into clicks, touches and keys, and shows the screen as text.
 /// </summary>
 public static class Programa
 {
@@ -52,6 +52,12 @@ public static class Programa
 		case "escape":
 			Engine.KeysDown.Add(KeyCode.Escape);
 			break;
+		case "touch":
+			int nota;
+			if (!int.TryParse(argumento, out nota) || !Tocar(nota, TouchPhase.Began))
+				return "no key " + argumento + " on the screen";
+			Tocar(nota, TouchPhase.Ended);
+			break;
 		case "wait":
 			double segundos;
 			if (!double.TryParse(argumento, NumberStyles.Float, CultureInfo.InvariantCulture, out segundos))
@@ -59,10 +65,22 @@ public static class Programa
 			Quadros((int)Math.Round(segundos / Quadro));
 			return null;
 		default:
-			return "commands: click BUTTON, escape, wait SECONDS";
+			return "commands: click BUTTON, touch KEY, escape, wait SECONDS";
 		}
 		Quadros(3);
 		return null;
+	}
+
+	/// <summary>One frame with a finger, in that phase, on the middle of key N; false if there is no key N.</summary>
+	public static bool Tocar(int nota, TouchPhase fase)
+	{
+		ScriptTecla tecla = Engine.Objects.Select(objeto => objeto.GetComponent<ScriptTecla>()).FirstOrDefault(t => t != null && t.NotaUsuario == nota);
+		if (tecla == null)
+			return false;
+		Vector3 lugar = tecla.transform.position;
+		Engine.Touches.Add(new Touch { fingerId = 0, position = new Vector2(lugar.x, lugar.y), phase = fase });
+		Quadros(1);
+		return true;
 	}
 
 	/// <summary>Runs that many frames, or fewer if the game quits.</summary>

@@ -77,6 +77,7 @@ public class ScriptGerarNota : MonoBehaviour
 		
 		//Pegando o numero de notas que o usuario escolheu no final da clase Pacote 
 		qtdNotas = control.numeronotas;
+		maxToques = qtdNotas;
 		
 		//Inicializando 3 vidas
 		Vidas = 3;
@@ -1043,6 +1044,13 @@ public class ScriptGerarNota : MonoBehaviour
 		{
 			inicio = listaNotaUsuario.Count - 1;
 			primeiranota = false;
+		}
+		//Fecha a coluna quando o usuario tocou todas as suas notas
+		if(listaNotaUsuario.Count - inicio == maxToques)
+		{
+			GerarFimdeLista();
+			ContarNotaTocada();
+			InstanciarNotaExpecifica();
 		}
 	}
 	

@@ -28,6 +28,7 @@ public class ScriptTecla : MonoBehaviour
 
         Debug.Log("Down");
         GetComponent<Renderer>().material = materialDown;
+        AdicionarNota();
 
     }
 

@@ -33,6 +33,9 @@ namespace UnityEngine
 		/// <summary>The keys pressed down in the next frame.</summary>
 		public static readonly HashSet<KeyCode> KeysDown = new HashSet<KeyCode>();
 
+		/// <summary>The fingers on the screen in the next frame.</summary>
+		public static readonly List<Touch> Touches = new List<Touch>();
+
 		/// <summary>Set once Application.Quit is called.</summary>
 		public static bool QuitCalled { get; internal set; }
 
@@ -52,7 +55,7 @@ namespace UnityEngine
 		/// <summary>Empties the scene and restarts the clock, for a new run.</summary>
 		public static void Reset()
 		{
-			roots.Clear(); kept.Clear(); destroyed.Clear(); coroutines.Clear(); Scenes.Clear(); KeysDown.Clear();
+			roots.Clear(); kept.Clear(); destroyed.Clear(); coroutines.Clear(); Scenes.Clear(); KeysDown.Clear(); Touches.Clear();
 			time = 0; frame = 0; levelToLoad = -1;
 			Time.timeScale = 1;
 			Application.loadedLevel = -1;
@@ -94,6 +97,7 @@ namespace UnityEngine
 				Remove(objeto);
 			destroyed.Clear();
 			KeysDown.Clear();
+			Touches.Clear();
 			time += deltaTime * Time.timeScale;
 			if (levelToLoad >= 0)
 			{

@@ -50,6 +50,13 @@ namespace UnityEngine
 			return componente;
 		}
 
+		/// <summary>Calls the method of that name on each of the object's scripts that has one.</summary>
+		public void SendMessage(string methodName, SendMessageOptions options)
+		{
+			foreach (MonoBehaviour script in components.OfType<MonoBehaviour>().ToList())
+				Engine.Call(script, methodName);
+		}
+
 		internal GameObject Clone(Transform parent)
 		{
 			GameObject copia = new GameObject(name) { activeSelf = activeSelf };

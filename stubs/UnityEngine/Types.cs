@@ -12,6 +12,8 @@ namespace UnityEngine
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
+
+		public float this[int index] { get { return index == 0 ? x : index == 1 ? y : z; } }
 	}
 
 	public struct Quaternion
@@ -73,6 +75,8 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static bool GetKeyDown(KeyCode key) { return Engine.KeysDown.Contains(key); }
+
+		public static Touch[] touches { get { return Engine.Touches.ToArray(); } }
 	}
 
 	public static class Application
