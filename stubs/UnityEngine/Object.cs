@@ -20,10 +20,10 @@ namespace UnityEngine
 			return copia;
 		}
 
-		/// <summary>Destroys the object at the end of the frame.</summary>
+		/// <summary>Destroys the GameObject, with its children, at the end of the frame.</summary>
 		public static void Destroy(Object obj)
 		{
-			Engine.destroyed.Add(obj as GameObject ?? ((Component)obj).gameObject);
+			Engine.destroyed.Add((GameObject)obj);
 		}
 
 		/// <summary>Keeps the object's root when another level is loaded.</summary>
