@@ -107,6 +107,7 @@ namespace UnityEngine
 				levelToLoad = -1;
 				Scenes[Application.loadedLevel]();
 			}
+			coroutines.RemoveAll(rotina => rotina.owner.gameObject.destroyed);
 		}
 
 		/// <summary>Runs the coroutine to its next yield and schedules the rest.</summary>
