@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -74,7 +75,7 @@ public static class Programa
 	/// <summary>One frame with a finger, in that phase, on the middle of key N; false if there is no key N.</summary>
 	public static bool Tocar(int nota, TouchPhase fase)
 	{
-		ScriptTecla tecla = Engine.Objects.Select(objeto => objeto.GetComponent<ScriptTecla>()).FirstOrDefault(t => t != null && t.NotaUsuario == nota);
+		ScriptTecla tecla = Todos<ScriptTecla>().FirstOrDefault(t => t.NotaUsuario == nota);
 		if (tecla == null)
 			return false;
 		Vector3 lugar = tecla.transform.position;
@@ -90,17 +91,23 @@ public static class Programa
 			Engine.Frame(Quadro);
 	}
 
+	/// <summary>The components of that class in the scene, in the scene's order.</summary>
+	public static IEnumerable<T> Todos<T>() where T : Component
+	{
+		return Engine.Objects.Select(objeto => objeto.GetComponent<T>()).Where(componente => componente != null);
+	}
+
 	/// <summary>The first component of that class in the scene, or null.</summary>
 	public static T Procurar<T>() where T : Component
 	{
-		return Engine.Objects.Select(objeto => objeto.GetComponent<T>()).FirstOrDefault(componente => componente != null);
+		return Todos<T>().FirstOrDefault();
 	}
 
 	/// <summary>Each drawn object with that script: its x and y, and the materials of its children.</summary>
 	static void Desenhos<T>(string titulo, StringBuilder tela) where T : Component
 	{
 		tela.AppendLine(titulo + ":");
-		foreach (T desenho in Engine.Objects.Select(objeto => objeto.GetComponent<T>()).Where(desenho => desenho != null))
+		foreach (T desenho in Todos<T>())
 		{
 			Transform posicao = desenho.transform;
 			tela.AppendFormat(CultureInfo.InvariantCulture, "  x {0:0.00} y {1:0.00}", posicao.position.x, posicao.position.y);
@@ -130,9 +137,7 @@ public static class Programa
 			Desenhos<ScriptNota>("notes", tela);
 			Desenhos<ScriptTraco>("ledger lines", tela);
 			Desenhos<ScriptSustenido>("sharps", tela);
-			tela.AppendLine("keys: " + string.Join(", ", Engine.Objects.Select(objeto => objeto.GetComponent<ScriptTecla>())
-				.Where(tecla => tecla != null).OrderBy(tecla => tecla.NotaUsuario)
-				.Select(tecla => tecla.NotaUsuario + " " + tecla.GetComponent<Renderer>().material.name)));
+			tela.AppendLine("keys: " + string.Join(", ", Todos<ScriptTecla>().OrderBy(tecla => tecla.NotaUsuario).Select(tecla => tecla.NotaUsuario + " " + tecla.GetComponent<Renderer>().material.name)));
 		}
 		ControlClass control = (ControlClass)GameObject.Find("_GMMenu").GetComponent(typeof(ControlClass));
 		tela.AppendFormat("_GMMenu: clave {0}, numeronotas {1}, colorido {2}, Scroll {3}", control.clave,

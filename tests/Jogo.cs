@@ -40,13 +40,13 @@ static class Jogo
 	}
 
 	/// <summary>The live objects that carry that script.</summary>
-	public static List<Transform> Desenhos<T>()
+	public static List<Transform> Desenhos<T>() where T : Component
 	{
-		return Engine.Objects.Where(objeto => objeto.GetComponent<T>() != null).Select(objeto => objeto.transform).ToList();
+		return Programa.Todos<T>().Select(desenho => desenho.transform).ToList();
 	}
 
 	/// <summary>Those standing at (x, y), give or take a thousandth.</summary>
-	public static List<Transform> Em<T>(float x, float y)
+	public static List<Transform> Em<T>(float x, float y) where T : Component
 	{
 		return Desenhos<T>().Where(d => Math.Abs(d.position.x - x) < 0.001 && Math.Abs(d.position.y - y) < 0.001).ToList();
 	}

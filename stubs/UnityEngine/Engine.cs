@@ -74,9 +74,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour c in comportamentos)
 				if (IsLive(c) && !c.started)
 				{
-					if (!c.awoken)
-						Call(c, "Awake");
-					c.awoken = true;
+					Awake(c);
 					c.started = true;
 					Call(c, "Start");
 				}
@@ -127,11 +125,15 @@ namespace UnityEngine
 			if (!roots.Contains(objeto.transform.root.gameObject))
 				return;
 			foreach (MonoBehaviour c in Tree(objeto.transform).Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList())
-				if (!c.awoken)
-				{
-					c.awoken = true;
-					Call(c, "Awake");
-				}
+				Awake(c);
+		}
+
+		static void Awake(MonoBehaviour c)
+		{
+			if (c.awoken)
+				return;
+			c.awoken = true;
+			Call(c, "Awake");
 		}
 
 		static IEnumerable<GameObject> Tree(Transform raiz)

@@ -2,7 +2,6 @@
 // only the members that the game's scripts call.
 using System;
 using System.Collections;
-using System.Linq;
 
 namespace UnityEngine
 {
