@@ -111,13 +111,13 @@ public class FaScriptGerarNota : MonoBehaviour {
 	//Instancia apenas uma nota aleatória, com condições de desenhá-la na Partitura
 	private void InstanciarUmaNota() {
 		int notaSistema;
-		GameObject auxiliargameobject = new GameObject();
+		GameObject auxiliargameobject;
 		float auxiliarPosicaoY;
 		float auxiliarPosicaoX = -7.5f;
 		float auxiliarPosicaoZ = -4;
-		// X starts at -7.5 and moves 3 before each note, so the notes sit at -4.5, -1.5, 1.5, 4.5
-		// and 7.5.
-		for (int i = 0; i < 5; i++) {
+		// X starts at -7.5 and moves 3 before each note, so the notes sit at -4.5, -1.5, 1.5 and
+		// 4.5, the four columns of a round.
+		for (int i = 0; i < 4; i++) {
 			// Integer Random.Range excludes the upper bound, so this gives 1 to 24, the range
 			// DescobrePosicao maps.
 			notaSistema = Random.Range(1, 25);
@@ -129,7 +129,7 @@ public class FaScriptGerarNota : MonoBehaviour {
 			listaNotasCriadas.Add(auxiliargameobject);
 			
 			//Condições para desenhar o traço adicional
-			if(notaSistema == 1 || notaSistema == 22 || notaSistema == 24)
+			if(notaSistema == 1 || notaSistema == 22 || notaSistema == 24 || notaSistema == 23 || notaSistema == 2)
 			{
 				// The ledger line sits 0.3 left of and 0.55 below the note head.
 				posicao = new Vector3(auxiliarPosicaoX - 0.3f, auxiliarPosicaoY - 0.55f, auxiliarPosicaoZ);
@@ -153,9 +153,9 @@ public class FaScriptGerarNota : MonoBehaviour {
 		}
 		
 		//Loop para debugar a lista de notaSistema e mostrá-la no console do Unity
-		for (int i = 0; i<10; i++)
+		for (int i = 0; i<8; i++)
 		{
-			// This reads indexes 0 to 9. With five notes and five markers that is exactly the
+			// This reads indexes 0 to 7. With four notes and four markers that is exactly the
 			// list.
 			Debug.Log(" " + listaNotaSistema[i] + " ");
 		}
@@ -201,7 +201,7 @@ public class FaScriptGerarNota : MonoBehaviour {
 	{
 		int notaSistema;
 		int notaAnterior;
-		GameObject auxiliargameobject = new GameObject();
+		GameObject auxiliargameobject;
 		float auxiliarPosicaoY;
 		float auxiliarPosicaoX = -7.5f;
 		float auxiliarPosicaoZ = -4;
@@ -258,7 +258,7 @@ public class FaScriptGerarNota : MonoBehaviour {
 	public void InstanciarTresNotas()
 	{
 		int notaSistema;
-		GameObject auxiliargameobject = new GameObject();
+		GameObject auxiliargameobject;
 		float auxiliarPosicaoY;
 		float auxiliarPosicaoX = -7.5f;
 		float auxiliarPosicaoZ = -4;
@@ -315,9 +315,10 @@ public class FaScriptGerarNota : MonoBehaviour {
 	IEnumerator Esperar() 
 	{		
         // WaitForSeconds uses scaled time, so at a time scale of 0.1 the 5 seconds last about 50
-        // real seconds.
+        // real seconds. Then the normal time scale comes back.
         Time.timeScale = 0.1f;		
 		yield return new WaitForSeconds(5);		
+		Time.timeScale = 1f;
 	
 		
 	}
@@ -358,7 +359,7 @@ public class FaScriptGerarNota : MonoBehaviour {
 		int [] vetor = new int[4];
 		int notaSistema;
 		
-		GameObject auxiliargameobject = new GameObject();
+		GameObject auxiliargameobject;
 		float auxiliarPosicaoY;
 		float auxiliarPosicaoX = -7.5f;
 		float auxiliarPosicaoZ = -4;
@@ -539,7 +540,7 @@ public class FaScriptGerarNota : MonoBehaviour {
 			if(listaNotaUsuario[i] % 111 != 0)
 			{
 				notaUsuario = listaNotaUsuario[i];
-				GameObject auxiliargameobject = new GameObject();
+				GameObject auxiliargameobject;
 				auxiliarPosicaoY = DescobrePosicao(notaUsuario);
 				posicao = new Vector3(auxiliarPosicaoX, auxiliarPosicaoY, auxiliarPosicaoZ);
 				auxiliargameobject = Instantiate(nota, posicao, Quaternion.identity) as GameObject;
@@ -571,8 +572,8 @@ public class FaScriptGerarNota : MonoBehaviour {
 				}
 
 				listaNotasCriadas.Add(auxiliargameobject);
-				// For played notes only 1, 22 and 24 get a ledger line.
-				if(notaUsuario == 1 || notaUsuario == 22 || notaUsuario == 24)
+				// Played notes get the ledger line of the drawn ones: 1, 2, 22, 23 and 24.
+				if(notaUsuario == 1 || notaUsuario == 22 || notaUsuario == 24 || notaUsuario == 23 || notaUsuario == 2)
 				{
 					posicao = new Vector3(auxiliarPosicaoX - 0.3f, auxiliarPosicaoY - 0.55f, auxiliarPosicaoZ);
 					auxiliargameobject = Instantiate(traco, posicao, Quaternion.identity) as GameObject;

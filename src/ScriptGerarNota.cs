@@ -152,7 +152,7 @@ public class ScriptGerarNota : MonoBehaviour
 	//"""""""""""""""""""""""""GERAÇÃO UMA NOTA""""""""""""""""""""""    
 	void InstanciarUmaNota()
 	{
-       	GameObject aux = new GameObject(); // cria o objeto da nota
+       	GameObject aux; // objeto da nota
 		float notax = -7.5f; //valor da posição x da nota
 		float notay; //valor da posição y da nota
 		float notaz = -4f; //valor da posição z da nota
@@ -233,7 +233,7 @@ public class ScriptGerarNota : MonoBehaviour
 	//"""""""""""""""""""""GERAÇÃO DUAS NOTAS""""""""""""""""""""""
 	public void InstanciarDuasNotas()
 	{
-       	GameObject aux = new GameObject(); // cria o objeto da nota
+       	GameObject aux; // objeto da nota
        	float notax = -7.5f; //valor da posição x da nota
 		float notay; //valor da posição y da nota
 		float notaz = -4f; //valor da posição z da nota
@@ -315,7 +315,7 @@ public class ScriptGerarNota : MonoBehaviour
 	//""""""""""""""""""""""GERAÇÃO TRES NOTAS""""""""""
 	public void InstanciarTresNotas()
 	{
-       	GameObject aux = new GameObject();// cria o objeto da nota
+       	GameObject aux;// objeto da nota
        	float notax = -7.5f; //valor da posição x da nota
 		float notay; //valor da posição y da nota
 		float notaz = -4f; //valor da posição z da nota
@@ -395,7 +395,7 @@ public class ScriptGerarNota : MonoBehaviour
 
 	public void InstanciarQuatroNotas()
 	{
-       	GameObject aux = new GameObject(); // cria o objeto da nota
+       	GameObject aux; // objeto da nota
 		float notax = -7.5f; //valor da posição x da nota
 		float notay; //valor da posição y da nota
 		float notaz = -4f; //valor da posição z da nota
@@ -605,7 +605,8 @@ public class ScriptGerarNota : MonoBehaviour
 				int notaS = listaNotaUsuario[i];
 				float notay;
 				float notaz = -4f;
-				GameObject go = new GameObject();
+				// With scrolling on, the played note is not drawn and an empty object stands in its place.
+				GameObject go = control.Scroll ? new GameObject() : null;
 				notay = DescobrePosicao(notaS);
 				posicao = new Vector3(notax, notay, notaz); //cria o vetor de posições da nota
 				if(control.Scroll == false)
@@ -737,7 +738,7 @@ public class ScriptGerarNota : MonoBehaviour
 		//Coloca coração na tela
 		PreencheVidas();
 		//Testa se o usuario finalizou o teste
-		if(numeroNotaTocada == 4)
+		if(numeroNotaTocada == qtdAcordes)
 		{
 			DestroieRenova();
 		}
@@ -745,6 +746,8 @@ public class ScriptGerarNota : MonoBehaviour
 		//Testa se o usuario perdeu o jogo
 		if(Vidas == 0)
 		{
+			// Esperar stops with this scene, so the time scale is restored before leaving it.
+			Time.timeScale=1f;
 			Application.LoadLevel(0); //Vai para a tela do Menu
 		}
 	}
@@ -792,9 +795,10 @@ public class ScriptGerarNota : MonoBehaviour
 	IEnumerator Esperar()
 	{
 		// timeScale 0.1 slows the game instead of stopping it. WaitForSeconds uses scaled time, so
-		// the wait lasts about 50 real seconds. Nothing shown restores timeScale afterwards.
+		// the wait lasts about 50 real seconds; then the normal time scale comes back.
 		Time.timeScale=0.1f; // permite q o jogo continue rodando
 		yield return new WaitForSeconds (5); // espera 5 segundos antes d retornar as contas do tempo
+		Time.timeScale=1f;
 
 	}
 	

@@ -58,6 +58,9 @@ public class JogarTeste
 	public void ColunasTocadasSaoDesenhadasCertasOuErradasECustamUmCoracao()
 	{
 		Jogo.Comecar("Fa", 2, 2);
+		// The round's start slows time tenfold for five game seconds, then restores it.
+		Programa.Executar("wait 51");
+		Assert.Equal(1f, Time.timeScale);
 		List<List<int>> colunas = Jogo.Colunas();
 		Tocar(colunas[0]);
 		foreach (int nota in colunas[0])
@@ -94,20 +97,22 @@ public class JogarTeste
 		for (int k = 0; k < 3; k++)
 			Tocar(new[] { Errada(colunas[k], false) });
 		Assert.Equal("level 0\npanels shown: menuJogar\n_GMMenu: clave 1, numeronotas 1, colorido off, Scroll off", Programa.Tela());
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
-	public void Nivel3JulgaSemDesenharEDepoisDaColunaNadaResta()
+	public void Nivel3JulgaSemDesenharERenovaACadaColuna()
 	{
 		Jogo.Comecar("Sol", 3, 3);
-		List<int> coluna = Jogo.Colunas()[0];
-		Tocar(coluna);
-		Assert.Equal(3, Jogo.Desenhos<ScriptNota>().Count);
-		Assert.Equal(coluna.Count(Jogo.Preta), Jogo.Desenhos<ScriptSustenido>().Count);
-		Assert.Equal("hearts shown: coracao_cheio1 coracao_cheio2 coracao_cheio3", Coracoes());
-
-		// A second column before the staff renews finds no generated notes to match.
-		Tocar(coluna);
-		Assert.Equal("hearts shown: coracao_cheio2 coracao_cheio3", Coracoes());
+		for (int vez = 0; vez < 2; vez++)
+		{
+			List<Transform> antes = Jogo.Desenhos<ScriptNota>();
+			List<int> coluna = Jogo.Colunas()[0];
+			Tocar(coluna);
+			Assert.Empty(Jogo.Desenhos<ScriptNota>().Intersect(antes));
+			Assert.Equal(3, Jogo.Desenhos<ScriptNota>().Count);
+			Assert.Equal(Jogo.Colunas()[0].Count(Jogo.Preta), Jogo.Desenhos<ScriptSustenido>().Count);
+			Assert.Equal("hearts shown: coracao_cheio1 coracao_cheio2 coracao_cheio3", Coracoes());
+		}
 	}
 }
