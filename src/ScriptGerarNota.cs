@@ -160,7 +160,7 @@ public class ScriptGerarNota : MonoBehaviour
 		for (int i = 0; i < qtdAcordes; i++){
 			// Random.Range with int arguments excludes the upper bound, so this returns 1 to 24,
 			// one value per key of the two-octave keyboard.
-			int notaSistema = (int) Random.Range(1,25); //sorteio a nota q será gerada
+			int notaSistema = Random.Range(1,25); //sorteio a nota q será gerada
 			notay = DescobrePosicao(notaSistema); // descobre a posição y da nota
 			notax += 3f; //Incrementação para as notas não aparecerem uma em cima da outra
 			posicao = new Vector3(notax, notay, notaz); //cria o vetor de posições da nota
@@ -249,7 +249,7 @@ public class ScriptGerarNota : MonoBehaviour
 				// forces at least one draw.
 				while(notaSistema == notaSistemaAux)
 				{
-					notaSistema = (int) Random.Range(1,25); //sorteio a nota q será gerada
+					notaSistema = Random.Range(1,25); //sorteio a nota q será gerada
 				}
 				notaSistemaAux = notaSistema;
 				notay = DescobrePosicao(notaSistema); // descobre a posição y da nota
@@ -325,7 +325,7 @@ public class ScriptGerarNota : MonoBehaviour
 			notax += 3f;
 			// The root is drawn from 1 to 18, so that adding two intervals of 3 or 4 stays inside
 			// the 24 keys.
-			notaSistema = (int) Random.Range(1,19); //sorteio a nota q será gerada
+			notaSistema = Random.Range(1,19); //sorteio a nota q será gerada
 			for(int i = 0; i < 3; i++)
 			{
 				// i = 0 keeps the root. i = 1 and i = 2 each add a third on top of the previous
@@ -413,7 +413,7 @@ public class ScriptGerarNota : MonoBehaviour
 				{
 					// The root is 1 to 13. With the largest interval set (4, 4, 2 or 3, 4, 4), 13
 					// + 10 = 23 and 13 + 11 = 24 stay within 24.
-					notaSistema = (int) Random.Range(1,14); //sorteio a nota q será gerada
+					notaSistema = Random.Range(1,14); //sorteio a nota q será gerada
 				}
 				else
 				{
@@ -835,7 +835,7 @@ public class ScriptGerarNota : MonoBehaviour
 	public int[] GerarAcordeQuatroNotas(int[] vet)
 	{
 		// Range(1,9) yields 1 to 8, so cases 9 and 10 are never picked.
-		switch((int) Random.Range(1,9))
+		switch(Random.Range(1,9))
 		{
 		case 1:
 			vet[0] = 4;vet[1] = 3;vet[2] = 2;
@@ -882,7 +882,7 @@ public class ScriptGerarNota : MonoBehaviour
 			{
 				// Range(1,3) yields 1 or 2, picking a major (+4) or minor (+3) third with equal
 				// chance.
-				switch((int) Random.Range(1,3))
+				switch(Random.Range(1,3))
 				{
 				case 1:
 					return (nota + 4);
@@ -900,7 +900,7 @@ public class ScriptGerarNota : MonoBehaviour
 			// From 21 up only +3 is used, so the top note does not pass 24.
 			if(nota < 21)
 			{
-				switch((int) Random.Range(1,3))
+				switch(Random.Range(1,3))
 				{
 				case 1:
 					return (nota + 4);
@@ -926,7 +926,7 @@ public class ScriptGerarNota : MonoBehaviour
 		// The closing entry is 111 times maxToques, so it is a multiple of 111. Other code tells
 		// it apart from a key with % 111 == 0. A key number (1 to 24) is never a multiple of 111,
 		// so the two cannot be confused.
-		listaNotaUsuario.Add((111)*maxToques); //coloco essa nota como ultimo termo na lista do usuario
+		listaNotaUsuario.Add(111*maxToques); //coloco essa nota como ultimo termo na lista do usuario
 		// fim points at the closing entry itself. The loop in InstanciarNotaExpecifica uses i <
 		// fim and therefore stops just before it.
 		fim = listaNotaUsuario.Count - 1;
@@ -1024,7 +1024,7 @@ public class ScriptGerarNota : MonoBehaviour
 		for(int i = 0; i < 7; i++)
 		{
 			auxTecla = oitava.transform.GetChild(i).gameObject;
-			(auxTecla.transform).GetComponent<Renderer>().material = listaCoresTeclas[i];
+			auxTecla.transform.GetComponent<Renderer>().material = listaCoresTeclas[i];
 			ScriptTecla script = (ScriptTecla) auxTecla.GetComponent(typeof(ScriptTecla));
 			script.materialUp = listaCoresTeclas[i];
 		}
@@ -1033,7 +1033,7 @@ public class ScriptGerarNota : MonoBehaviour
 		for(int i = 0; i < 7; i++)
 		{
 			auxTecla = oitava.transform.GetChild(i).gameObject;
-			(auxTecla.transform).GetComponent<Renderer>().material = listaCoresTeclas[i];
+			auxTecla.transform.GetComponent<Renderer>().material = listaCoresTeclas[i];
 			ScriptTecla script = (ScriptTecla) auxTecla.GetComponent(typeof(ScriptTecla));
 			script.materialUp = listaCoresTeclas[i];
 		}
