@@ -412,11 +412,8 @@ public class FaScriptGerarNota : MonoBehaviour {
 	//Retorna um vetor com os intervalos (em semitons) entre as notas de um acorde de quatro notas
 	public int [] GerarAcordeQuatroNotas(int[] vet)
 	{
-		int notaSistema;
 		// Draws 1 to 8. Cases 9 and 10 are not reached from this call.
-		notaSistema = Random.Range(1, 9);	
-		
-		switch (notaSistema) {
+		switch (Random.Range(1, 9)) {
 			case 1:
 				vet[0] = 4;
 				vet[1] = 3;
