@@ -166,27 +166,27 @@ public class FaScriptGerarNota : MonoBehaviour {
 	{
 		// Needs a scene object named "Vidas" with the children coracao_cheio1 to coracao_cheio3.
 		// Hearts go out from 1 upward as lives fall.
-		GameObject Vidas1 = GameObject.Find("Vidas");	
+		GameObject objetoVidas = GameObject.Find("Vidas");	
 		if(Vidas == 3)
 		{
-			Vidas1.transform.FindChild("coracao_cheio1").gameObject.SetActive(true);
-			Vidas1.transform.FindChild("coracao_cheio2").gameObject.SetActive(true);
-			Vidas1.transform.FindChild("coracao_cheio3").gameObject.SetActive(true);
+			objetoVidas.transform.FindChild("coracao_cheio1").gameObject.SetActive(true);
+			objetoVidas.transform.FindChild("coracao_cheio2").gameObject.SetActive(true);
+			objetoVidas.transform.FindChild("coracao_cheio3").gameObject.SetActive(true);
 		}
 		if(Vidas == 2){
-			Vidas1.transform.FindChild("coracao_cheio1").gameObject.SetActive(false);
-			Vidas1.transform.FindChild("coracao_cheio2").gameObject.SetActive(true);
-			Vidas1.transform.FindChild("coracao_cheio3").gameObject.SetActive(true);
+			objetoVidas.transform.FindChild("coracao_cheio1").gameObject.SetActive(false);
+			objetoVidas.transform.FindChild("coracao_cheio2").gameObject.SetActive(true);
+			objetoVidas.transform.FindChild("coracao_cheio3").gameObject.SetActive(true);
 		}
 		if(Vidas == 1){
-			Vidas1.transform.FindChild("coracao_cheio1").gameObject.SetActive(false);
-			Vidas1.transform.FindChild("coracao_cheio2").gameObject.SetActive(false);
-			Vidas1.transform.FindChild("coracao_cheio3").gameObject.SetActive(true);
+			objetoVidas.transform.FindChild("coracao_cheio1").gameObject.SetActive(false);
+			objetoVidas.transform.FindChild("coracao_cheio2").gameObject.SetActive(false);
+			objetoVidas.transform.FindChild("coracao_cheio3").gameObject.SetActive(true);
 		}
 		if(Vidas == 0){
-			Vidas1.transform.FindChild("coracao_cheio1").gameObject.SetActive(false);
-			Vidas1.transform.FindChild("coracao_cheio2").gameObject.SetActive(false);
-			Vidas1.transform.FindChild("coracao_cheio3").gameObject.SetActive(false);
+			objetoVidas.transform.FindChild("coracao_cheio1").gameObject.SetActive(false);
+			objetoVidas.transform.FindChild("coracao_cheio2").gameObject.SetActive(false);
+			objetoVidas.transform.FindChild("coracao_cheio3").gameObject.SetActive(false);
 		}
 	}
 		

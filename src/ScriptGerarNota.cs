@@ -480,108 +480,108 @@ public class ScriptGerarNota : MonoBehaviour
 	}
 	
 	//_________________COLORIR NOTAS
-	void ColorirNotas(GameObject objetoArray, int notaSistema)
+	void ColorirNotas(GameObject objetoNota, int notaSistema)
 	{
 		// Keys 13 to 24 reuse colours 0 to 6 in the same pattern as keys 1 to 12, so both octaves
 		// share one colour per note name. A sharp takes the colour of its natural.
 		switch (notaSistema)
         {
         	case 1:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[0];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[0];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[0];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[0];
             break;
         	case 2:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[0];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[0];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[0];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[0];
             break;
         	case 3:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[1];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[1];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[1];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[1];
             break;
         	case 4:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[1];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[1];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[1];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[1];
             break;
         	case 5:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[2];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[2];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[2];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[2];
             break;
         	case 6:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[3];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[3];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[3];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[3];
             break;
         	case 7:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[3];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[3];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[3];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[3];
             break;
         	case 8:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[4];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[4];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[4];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[4];
             break;
         	case 9:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[4];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[4];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[4];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[4];
             break;
         	case 10:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[5];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[5];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[5];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[5];
             break;
         	case 11:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[5];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[5];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[5];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[5];
             break;
         	case 12:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[6];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[6];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[6];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[6];
             break;
 			
 			case 13:
-			objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[0];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[0];
+			objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[0];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[0];
             break;
         	case 14:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[0];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[0];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[0];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[0];
             break;
         	case 15:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[1];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[1];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[1];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[1];
             break;
         	case 16:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[1];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[1];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[1];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[1];
             break;
         	case 17:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[2];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[2];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[2];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[2];
             break;
         	case 18:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[3];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[3];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[3];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[3];
             break;
         	case 19:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[3];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[3];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[3];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[3];
             break;
         	case 20:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[4];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[4];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[4];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[4];
             break;
         	case 21:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[4];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[4];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[4];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[4];
             break;
         	case 22:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[5];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[5];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[5];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[5];
             break;
         	case 23:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[5];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[5];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[5];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[5];
             break;
         	case 24:
-            objetoArray.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[6];
-			objetoArray.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[6];
+            objetoNota.transform.GetChild(0).GetComponent<Renderer>().material = listaCoresTeclas[6];
+			objetoNota.transform.GetChild(1).GetComponent<Renderer>().material = listaCoresTeclas[6];
             break;
 		}
 	}
@@ -602,12 +602,12 @@ public class ScriptGerarNota : MonoBehaviour
 			// are drawn.
 			if(listaNotaUsuario[i] % 111 != 0)
 			{
-				int notaS = listaNotaUsuario[i];
+				int notaUsuario = listaNotaUsuario[i];
 				float notay;
 				float notaz = -4f;
 				// With scrolling on, the played note is not drawn and an empty object stands in its place.
 				GameObject go = control.Scroll ? new GameObject() : null;
-				notay = DescobrePosicao(notaS);
+				notay = DescobrePosicao(notaUsuario);
 				posicao = new Vector3(notax, notay, notaz); //cria o vetor de posições da nota
 				if(control.Scroll == false)
 				{
@@ -651,13 +651,13 @@ public class ScriptGerarNota : MonoBehaviour
 				//cria Traco
 				if(clave == 1)
 				{
-					if(notaS == 1 || notaS == 2 || notaS == 22 || notaS == 23)
+					if(notaUsuario == 1 || notaUsuario == 2 || notaUsuario == 22 || notaUsuario == 23)
 					{
 						posicao = new Vector3(notax - 0.3f, notay - 0.4f, notaz); //cria o vetor de posições do traso
 						go = (GameObject) Instantiate(traco, posicao, Quaternion.identity); 
 						listaTracosCriados.Add(go);
 					}					
-					if(notaS == 24)
+					if(notaUsuario == 24)
 					{
 						posicao = new Vector3(notax - 0.3f, notay - 0.4f, notaz); //cria o vetor de posições do traso
 						go = (GameObject) Instantiate(traco, posicao, Quaternion.identity);
@@ -666,13 +666,13 @@ public class ScriptGerarNota : MonoBehaviour
 				}
 				else if(clave == 2)
 				{
-					if(notaS == 1 || notaS == 2 || notaS == 5)
+					if(notaUsuario == 1 || notaUsuario == 2 || notaUsuario == 5)
 					{
 						posicao = new Vector3(notax - 0.3f, notay - 0.4f, notaz); //cria o vetor de posições do traso
 						go = (GameObject) Instantiate(traco, posicao, Quaternion.identity); 
 						listaTracosCriados.Add(go);
 					}	
-					if(notaS == 3 || notaS == 4)
+					if(notaUsuario == 3 || notaUsuario == 4)
 					{
 						posicao = new Vector3(notax - 0.3f, notay - 0.2f, notaz); //cria o vetor de posições do traso
 						go = (GameObject) Instantiate(traco, posicao, Quaternion.identity); 
@@ -681,9 +681,9 @@ public class ScriptGerarNota : MonoBehaviour
 				}
 				
 				//cria Sustenido
-				if (notaS == 2 || notaS == 4 || notaS == 7 || notaS == 9
-				    || notaS == 11 || notaS == 14 || notaS == 16
-				    || notaS == 19 || notaS == 21 || notaS == 23)
+				if (notaUsuario == 2 || notaUsuario == 4 || notaUsuario == 7 || notaUsuario == 9
+				    || notaUsuario == 11 || notaUsuario == 14 || notaUsuario == 16
+				    || notaUsuario == 19 || notaUsuario == 21 || notaUsuario == 23)
 				{
 					posicao = new Vector3(notax - 0.85f, notay - 0.45f, notaz); //cria o vetor de posições do Sustenido
 					if(control.Scroll == false)
