@@ -17,7 +17,7 @@ public class Menu : MonoBehaviour {
 	private GameObject gameControlClass;
 	private ControlClass controlClass;
 
-	IEnumerator DoSomething() {
+	IEnumerator IniciarMenu() {
 
 		// Needs an object named "_GMMenu" carrying ControlClass. controlClass is set here and in
 		// ButtonJogar.
@@ -58,7 +58,7 @@ public class Menu : MonoBehaviour {
 
 	void Start()
 	{
-		StartCoroutine (DoSomething ());
+		StartCoroutine (IniciarMenu ());
 	}
 	
 	void Update () 
